@@ -60,6 +60,10 @@ namespace 父窗体
 		private System.Windows.Forms.MenuItem cmiLog;
 		private System.Windows.Forms.MenuItem cmiHelp;
 		private System.Windows.Forms.MenuItem cmiAbout;
+		private System.Windows.Forms.MenuItem menuWealth;
+		private System.Windows.Forms.MenuItem miItem;
+		private System.Windows.Forms.MenuItem miFix;
+		private System.Windows.Forms.MenuItem miReport;
 		/// <summary>
 		/// 必需的设计器变量。
 		/// </summary>
@@ -130,6 +134,10 @@ namespace 父窗体
 			this.menuReport = new System.Windows.Forms.MenuItem();
 			this.miServiceReport = new System.Windows.Forms.MenuItem();
 			this.miAssetReport = new System.Windows.Forms.MenuItem();
+			this.menuWealth = new System.Windows.Forms.MenuItem();
+			this.miItem = new System.Windows.Forms.MenuItem();
+			this.miFix = new System.Windows.Forms.MenuItem();
+			this.miReport = new System.Windows.Forms.MenuItem();
 			this.menuHelp = new System.Windows.Forms.MenuItem();
 			this.miHelp = new System.Windows.Forms.MenuItem();
 			this.miAbout = new System.Windows.Forms.MenuItem();
@@ -173,6 +181,7 @@ namespace 父窗体
 			this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					 this.menuFile,
 																					 this.menuReport,
+																					 this.menuWealth,
 																					 this.menuHelp});
 			// 
 			// menuFile
@@ -311,9 +320,36 @@ namespace 父窗体
 			this.miAssetReport.Text = "资产统计报表";
 			this.miAssetReport.Click += new System.EventHandler(this.miAssetReport_Click);
 			// 
+			// menuWealth
+			// 
+			this.menuWealth.Index = 2;
+			this.menuWealth.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					   this.miItem,
+																					   this.miFix,
+																					   this.miReport});
+			this.menuWealth.Text = "家庭理财(&W)";
+			// 
+			// miItem
+			// 
+			this.miItem.Index = 0;
+			this.miItem.Text = "日常收支";
+			this.miItem.Click += new System.EventHandler(this.miItem_Click);
+			// 
+			// miFix
+			// 
+			this.miFix.Index = 1;
+			this.miFix.Text = "定期存款";
+			this.miFix.Click += new System.EventHandler(this.miFix_Click);
+			// 
+			// miReport
+			// 
+			this.miReport.Index = 2;
+			this.miReport.Text = "理财报告";
+			this.miReport.Click += new System.EventHandler(this.miReport_Click);
+			// 
 			// menuHelp
 			// 
-			this.menuHelp.Index = 2;
+			this.menuHelp.Index = 3;
 			this.menuHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					 this.miHelp,
 																					 this.miAbout});
@@ -573,6 +609,33 @@ namespace 父窗体
 		{
 			// The main form is the message-loop form, and closing it ends the application.
 			System.Windows.Forms.Application.Run(new frmMain());
+		}
+
+		/// <summary>
+		/// 打开程序目录下的数据库，数据库文件不存在时按schema.sql建立。
+		/// </summary>
+		public static System.Data.OleDb.OleDbConnection getConnection()
+		{
+			string path=System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory,"IT.db");
+			bool isNew=!System.IO.File.Exists(path);
+			System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+path);
+			conn.Open();
+			if(isNew)
+				new System.Data.OleDb.OleDbCommand(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory,"schema.sql")),conn).ExecuteNonQuery();
+			return conn;
+		}
+
+		/// <summary>
+		/// 把查询结果装入名为dataName的表，绑定到dataGrid并在标题上显示记录数。
+		/// </summary>
+		public static System.Data.DataSet FillDataGrid(string strSql,string dataName,System.Windows.Forms.DataGrid dataGrid)
+		{
+			System.Data.DataSet ds=new System.Data.DataSet();
+			using(System.Data.OleDb.OleDbConnection conn=getConnection())
+				new System.Data.OleDb.OleDbDataAdapter(new System.Data.OleDb.OleDbCommand(strSql,conn)).Fill(ds,dataName);
+			dataGrid.DataSource=ds.Tables[dataName];
+			dataGrid.CaptionText="共有"+ds.Tables[dataName].Rows.Count+"条记录";
+			return ds;
 		}
 
 		private void frmMain_Load(object sender, System.EventArgs e)
@@ -902,6 +965,38 @@ namespace 父窗体
 			frmasset.Show();
 		}
 
+		#endregion
+
+		#region 该区域用于家庭理财菜单实现
+		private void miItem_Click(object sender, System.EventArgs e)
+		{
+			//关闭已打开的子窗体
+			if (this.ActiveMdiChild != null)
+				this.ActiveMdiChild.Close();
+			WealthMIS.family.Item frmItem = new WealthMIS.family.Item();
+			frmItem.MdiParent = this;
+			frmItem.Show();
+		}
+
+		private void miFix_Click(object sender, System.EventArgs e)
+		{
+			//关闭已打开的子窗体
+			if (this.ActiveMdiChild != null)
+				this.ActiveMdiChild.Close();
+			WealthMIS.bank.Fix frmFix = new WealthMIS.bank.Fix();
+			frmFix.MdiParent = this;
+			frmFix.Show();
+		}
+
+		private void miReport_Click(object sender, System.EventArgs e)
+		{
+			//关闭已打开的子窗体
+			if (this.ActiveMdiChild != null)
+				this.ActiveMdiChild.Close();
+			WealthMIS.analyse.Report frmReport = new WealthMIS.analyse.Report();
+			frmReport.MdiParent = this;
+			frmReport.Show();
+		}
 		#endregion
 
 		#region 该区域用于帮助菜单处理

@@ -5,7 +5,7 @@ namespace 父窗体
 	using System.Data.OleDb;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using CrystalDecisions.Windows.Forms ;
+	using ExcuteData = 父窗体.frmMain;
 
 	/// <summary>
 	/// Summary description for frmSystem.
@@ -351,6 +351,7 @@ namespace 父窗体
 			// uses.
 			if (oleConnection1 == null)
 				oleConnection1 = ExcuteData.getConnection();
+			frmMain.FillDataGrid("select * from log","log",dataGrid1);
 		}
 
 		private void tcSystem_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using MainForm = 父窗体.frmMain;
 
 namespace WealthMIS.analyse
 {

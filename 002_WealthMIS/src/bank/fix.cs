@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
+using MainForm = 父窗体.frmMain;
 namespace WealthMIS.bank
 {
 	/// <summary>
@@ -87,7 +88,6 @@ namespace WealthMIS.bank
 			strSql="select fixID as 银行账号,fixName as 银行名称,fixAddress as 银行地址,fixDate as 开户日期,fixMoney as 开户金额,role as 开户人,limit as 期限,take as 是否已取 from fixAccount";
 			//调用DataGrid设置方法
 			ds=MainForm.FillDataGrid(strSql,dataName,dataGrid1);
-			// The caption count is set only here, at load time.
 			dataGrid1.CaptionText="共有"+ds.Tables[dataName].Rows.Count+"条记录";
 
 			string strName="select role from family";
@@ -140,7 +140,7 @@ namespace WealthMIS.bank
 					MessageBox.Show("添加成功","提示");
 					// this.strSql is the field holding the SELECT from Fix_Load, not the local
 					// INSERT text. The refresh reloads the whole register.
-					MainForm.FillDataGrid(this.strSql,dataName,dataGrid1);
+					ds=MainForm.FillDataGrid(this.strSql,dataName,dataGrid1);
 				}
 				catch (Exception e2)
 				{
@@ -162,7 +162,7 @@ namespace WealthMIS.bank
 		//-------------------
 		private void btModify_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid1.CurrentRowIndex>=0 || dataGrid1.DataSource!=null || dataGrid1[dataGrid1.CurrentCell]!=null)
+			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1[dataGrid1.CurrentCell]!=null)
 			{
 				// Indexes 0 to 7 follow the alias order of the SELECT in Fix_Load. Reordering that
 				// query shifts every field here.
@@ -191,7 +191,7 @@ namespace WealthMIS.bank
 		//-------------------
 		private void btDel_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid1.CurrentRowIndex>=0 || dataGrid1.DataSource!=null || dataGrid1[dataGrid1.CurrentCell]!=null)
+			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1[dataGrid1.CurrentCell]!=null)
 			{
 				if(oleConnection1==null)oleConnection1=MainForm.getConnection();
 				// This local strSql hides the field. The refresh below uses the field.
@@ -202,7 +202,7 @@ namespace WealthMIS.bank
 				{
 					oleCommand.ExecuteNonQuery();
 					MessageBox.Show("删除成功","提示");
-					MainForm.FillDataGrid(this.strSql,dataName,dataGrid1);
+					ds=MainForm.FillDataGrid(this.strSql,dataName,dataGrid1);
 				}
 				catch (Exception e2)
 				{
@@ -249,7 +249,7 @@ namespace WealthMIS.bank
 				{
 					oleCommand.ExecuteNonQuery();
 					MessageBox.Show("修改成功","提示");
-					MainForm.FillDataGrid(this.strSql,dataName,dataGrid1);
+					ds=MainForm.FillDataGrid(this.strSql,dataName,dataGrid1);
 				}
 				catch (Exception e2)
 				{

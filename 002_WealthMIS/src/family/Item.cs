@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using MainForm = 父窗体.frmMain;
 
 namespace WealthMIS.family
 {
@@ -360,14 +361,11 @@ namespace WealthMIS.family
 			strSql1="select inItem as 收入项目,inID as 项目编号 from inItem";
 			strSql2="select outItem as 支出项目,outID as 项目编号 from outItem";
 			
-			// The returned DataSets are kept so later handlers can look up names and IDs by row.
-			// Later refreshes discard FillDataGrid's return value, so ds1 and ds2 stay the objects
-			// loaded here.
+			// The returned DataSets are kept so later handlers can look up names and IDs by row;
+			// every refresh replaces them.
 			ds1=MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
 			ds2=MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
-			// The caption count is set only here, so it is not refreshed after an add, rename or
-			// delete. It also assumes FillDataGrid returned a DataSet holding a table named
-			// dataName1.
+			// FillDataGrid returns a DataSet holding a table named dataName1.
 			dataGrid1.CaptionText="共有"+ds1.Tables[dataName1].Rows.Count+"条记录";
 			dataGrid2.CaptionText="共有"+ds2.Tables[dataName2].Rows.Count+"条记录";
 			
@@ -405,7 +403,7 @@ namespace WealthMIS.family
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("添加成功","提示");
 					textIn.Text="";
-					MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
+					ds1=MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
 				}
 				catch (Exception myException)
 				{
@@ -440,7 +438,7 @@ namespace WealthMIS.family
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("添加成功","提示");
 					textOut.Text="";
-					MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
+					ds2=MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
 				}
 				catch (Exception myException)
 				{
@@ -493,7 +491,7 @@ namespace WealthMIS.family
 				{   //使用try   catch捕捉异常
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("删除成功","提示");
-					MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
+					ds1=MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
 				}
 				catch (Exception myException)
 				{
@@ -520,7 +518,7 @@ namespace WealthMIS.family
 				{   //使用try   catch捕捉异常
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("删除成功","提示");
-					MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
+					ds2=MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
 				}
 				catch (Exception myException)
 				{
@@ -566,7 +564,7 @@ namespace WealthMIS.family
 				{   //使用try   catch捕捉异常
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("修改成功","提示");
-					MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
+					ds1=MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
 				}
 				catch (Exception myException)
 				{
@@ -612,7 +610,7 @@ namespace WealthMIS.family
 				{   //使用try   catch捕捉异常
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("修改成功","提示");
-					MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
+					ds2=MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
 				}
 				catch (Exception myException)
 				{

@@ -1,0 +1,79 @@
+namespace 父窗体
+{
+	using System;
+	using System.Data;
+	using System.Windows.Forms;
+
+	/// <summary>
+	/// 服务记录报表：按资产统计服务次数，下方为全部服务记录的条数。
+	/// </summary>
+	public class frmServiceReport : Form
+	{
+		private System.Windows.Forms.Label lblTop;
+		private System.Windows.Forms.DataGrid dgReport;
+		private System.Windows.Forms.Label lblTotal;
+
+		public frmServiceReport()
+		{
+			InitializeComponent();
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.lblTop = new System.Windows.Forms.Label();
+			this.dgReport = new System.Windows.Forms.DataGrid();
+			this.lblTotal = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.dgReport)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// lblTop
+			// 
+			this.lblTop.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold);
+			this.lblTop.Location = new System.Drawing.Point(8, 8);
+			this.lblTop.Name = "lblTop";
+			this.lblTop.Size = new System.Drawing.Size(616, 24);
+			this.lblTop.Text = "服务记录报表";
+			this.lblTop.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			// 
+			// dgReport
+			// 
+			this.dgReport.DataMember = "";
+			this.dgReport.Location = new System.Drawing.Point(8, 40);
+			this.dgReport.Name = "dgReport";
+			this.dgReport.ReadOnly = true;
+			this.dgReport.Size = new System.Drawing.Size(616, 264);
+			// 
+			// lblTotal
+			// 
+			this.lblTotal.Location = new System.Drawing.Point(8, 312);
+			this.lblTotal.Name = "lblTotal";
+			this.lblTotal.Size = new System.Drawing.Size(616, 24);
+			// 
+			// frmServiceReport
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
+			this.ClientSize = new System.Drawing.Size(632, 344);
+			this.Controls.Add(this.lblTop);
+			this.Controls.Add(this.dgReport);
+			this.Controls.Add(this.lblTotal);
+			this.Name = "frmServiceReport";
+			this.Text = "服务记录报表";
+			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+			this.Load += new System.EventHandler(this.frmServiceReport_Load);
+			((System.ComponentModel.ISupportInitialize)(this.dgReport)).EndInit();
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		private void frmServiceReport_Load(object sender, System.EventArgs e)
+		{
+			DataSet ds=frmMain.FillDataGrid("select service.AssetID as 资产编号,asset.AssetName as 资产名称,count(*) as 服务次数 from service left join asset on service.AssetID=asset.AssetID group by service.AssetID,asset.AssetName","report",dgReport);
+			int count=0;
+			foreach(DataRow row in ds.Tables["report"].Rows)
+				count+=Convert.ToInt32(row[2]);
+			lblTotal.Text="服务记录总数："+count;
+		}
+	}
+}
