@@ -14,7 +14,7 @@ public class LoginTests
 			Assert.True(main.Visible);
 			frmSystem system = (frmSystem)Desk.Menu(main, "文件(&F)", "系统管理", "查看日志");
 			Assert.Equal(2, system.tcSystem.SelectedIndex);
-			Assert.Contains(Desk.Rows(Desk.Find<DataGrid>(system, "dataGrid1")), row => row.Contains("|admin|"));
+			Assert.Contains(Desk.Rows(Desk.Find<DataGrid>(system, "dataGrid1")), row => row.StartsWith("admin|"));
 		}
 	}
 

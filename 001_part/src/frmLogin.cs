@@ -138,7 +138,7 @@ namespace 父窗体
 		{
 			// 取消或未登录就关闭时，程序随之结束
 			if(this.DialogResult!=DialogResult.OK)
-				Application.Exit();
+				Environment.Exit(0);
 		}
 	}
 }

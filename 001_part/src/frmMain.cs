@@ -616,12 +616,12 @@ namespace 父窗体
 		/// </summary>
 		public static System.Data.OleDb.OleDbConnection getConnection()
 		{
-			string path=System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory,"IT.db");
-			bool isNew=!System.IO.File.Exists(path);
-			System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+path);
+			string dir=System.AppDomain.CurrentDomain.BaseDirectory;
+			bool isNew=!System.IO.File.Exists(System.IO.Path.Combine(dir,"IT.db"));
+			System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+System.IO.Path.Combine(dir,"IT.db"));
 			conn.Open();
 			if(isNew)
-				new System.Data.OleDb.OleDbCommand(System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory,"schema.sql")),conn).ExecuteNonQuery();
+				new System.Data.OleDb.OleDbCommand(System.IO.File.ReadAllText(System.IO.Path.Combine(dir,"schema.sql")),conn).ExecuteNonQuery();
 			return conn;
 		}
 

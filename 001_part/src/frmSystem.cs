@@ -351,7 +351,7 @@ namespace 父窗体
 			// uses.
 			if (oleConnection1 == null)
 				oleConnection1 = ExcuteData.getConnection();
-			frmMain.FillDataGrid("select * from log","log",dataGrid1);
+			frmMain.FillDataGrid("select UserID as 用户ID,LoginTime as 登录时间 from log","log",dataGrid1);
 		}
 
 		private void tcSystem_SelectedIndexChanged(object sender, System.EventArgs e)
