@@ -24,6 +24,7 @@ public class WealthTests
 				string box = "text" + tab, suffix = tab == "In" ? "" : "O";
 				tabs.SelectedIndex = tab == "In" ? 0 : 1;
 				DataGrid grid = Desk.Find<DataGrid>(item, tab == "In" ? "dataGrid1" : "dataGrid2");
+				Desk.Click(item, "btDel" + suffix);
 				Desk.Fill(item, box, "工资");
 				Desk.Click(item, "btAdd" + suffix);
 				Desk.Fill(item, box, "奖金");
@@ -67,6 +68,10 @@ public class WealthTests
 			Desk.Click(fix, "btDel");
 			Assert.Empty(Desk.Rows(grid));
 			Assert.Equal("共有0条记录", grid.CaptionText);
+			Desk.Click(fix, "btModify");
+			Desk.Click(fix, "btCancel");
+			Desk.Click(fix, "btDel");
+			Assert.True(fix.Visible);
 			Assert.Equal(new[] { "请填写完整信息", "添加成功", "修改成功", "删除成功" }, Desk.Messages);
 		}
 	}

@@ -162,7 +162,7 @@ namespace WealthMIS.bank
 		//-------------------
 		private void btModify_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1[dataGrid1.CurrentCell]!=null)
+			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1.CurrentCell.RowNumber<ds.Tables[dataName].Rows.Count)
 			{
 				// Indexes 0 to 7 follow the alias order of the SELECT in Fix_Load. Reordering that
 				// query shifts every field here.
@@ -191,7 +191,7 @@ namespace WealthMIS.bank
 		//-------------------
 		private void btDel_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1[dataGrid1.CurrentCell]!=null)
+			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1.CurrentCell.RowNumber<ds.Tables[dataName].Rows.Count)
 			{
 				if(oleConnection1==null)oleConnection1=MainForm.getConnection();
 				// This local strSql hides the field. The refresh below uses the field.

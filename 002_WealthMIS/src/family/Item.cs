@@ -453,7 +453,7 @@ namespace WealthMIS.family
 
 		private void btModify_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1[dataGrid1.CurrentCell]!=null)
+			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1.CurrentCell.RowNumber<ds1.Tables[dataName1].Rows.Count)
 				textIn.Text=ds1.Tables[dataName1].Rows[dataGrid1.CurrentCell.RowNumber][0].ToString().Trim();
 			this.btModify.Visible=false;
 			this.btModify2.Visible=true;
@@ -465,7 +465,7 @@ namespace WealthMIS.family
 
 		private void btModifyO_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid2.CurrentRowIndex>=0&&dataGrid2.DataSource!=null&&dataGrid2[dataGrid2.CurrentCell]!=null)
+			if(dataGrid2.CurrentRowIndex>=0&&dataGrid2.DataSource!=null&&dataGrid2.CurrentCell.RowNumber<ds2.Tables[dataName2].Rows.Count)
 				textOut.Text=ds2.Tables[dataName2].Rows[dataGrid2.CurrentCell.RowNumber][0].ToString().Trim();
 			this.btModifyO.Visible=false;
 			this.btModifyO2.Visible=true;
@@ -477,7 +477,7 @@ namespace WealthMIS.family
 
 		private void btDel_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1[dataGrid1.CurrentCell]!=null)
+			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1.CurrentCell.RowNumber<ds1.Tables[dataName1].Rows.Count)
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
@@ -506,7 +506,7 @@ namespace WealthMIS.family
 
 		private void btDelO_Click(object sender, System.EventArgs e)
 		{
-			if(dataGrid2.CurrentRowIndex>=0&&dataGrid2.DataSource!=null&&dataGrid2[dataGrid2.CurrentCell]!=null)
+			if(dataGrid2.CurrentRowIndex>=0&&dataGrid2.DataSource!=null&&dataGrid2.CurrentCell.RowNumber<ds2.Tables[dataName2].Rows.Count)
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
