@@ -1006,6 +1006,7 @@ namespace 父窗体
 			// The help window is modal and owned by the main form, unlike the about window.
 			frmHelp fmHelp=new frmHelp();
 			fmHelp.ShowDialog(this);
+			fmHelp.Dispose();
 		}
 
 		private void cmiHelp_Click(object sender, System.EventArgs e)

@@ -380,12 +380,14 @@ namespace 父窗体
 		{
 			frmTuserAC frmAC = new frmTuserAC();
 			frmAC.ShowDialog(this);
+			frmAC.Dispose();
 		}
 
 		private void btDepart_Click(object sender, System.EventArgs e)
 		{
 			frmAddDepartment frmAC = new frmAddDepartment();
 			frmAC.ShowDialog(this);
+			frmAC.Dispose();
 		}
 	}
 }
