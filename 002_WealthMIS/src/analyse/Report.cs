@@ -221,10 +221,8 @@ namespace WealthMIS.analyse
 			string month=System.DateTime.Now.Month.ToString();
 			// The month is not zero-padded, so months one to nine give one digit after the dash.
 			string monthFrom=year+"-"+month;
-			// AddMonths handles the year change, so in December the upper bound moves into January
-			// of the next year.
-			System.DateTime nextMonth=System.DateTime.Now.AddMonths(1);
-			string monthTo=nextMonth.Year.ToString()+"-"+nextMonth.Month.ToString();
+			// BETWEEN includes its upper bound, so the bound is the last day of this month.
+			string monthTo=monthFrom+"-"+System.DateTime.DaysInMonth(System.DateTime.Now.Year,System.DateTime.Now.Month);
 			//---------------------------
 			//*****--处理一DataGrid控件*****
 			//---------------------------
@@ -245,7 +243,7 @@ namespace WealthMIS.analyse
 			string monthInstr="select * from inInfo where inDate between #"+monthFrom+"# and #"+monthTo+"#";
 			System.Data.OleDb.OleDbCommand inCommand=new System.Data.OleDb.OleDbCommand(inMoney,oleConnection1);
 			System.Data.OleDb.OleDbCommand monthCommand=new System.Data.OleDb.OleDbCommand(monthInstr,oleConnection1);
-			if(monthCommand.ExecuteScalar()!=null)label1.Text=("本月总收入为  "+Convert.ToInt16(inCommand.ExecuteScalar())+"   元");
+			if(monthCommand.ExecuteScalar()!=null)label1.Text=("本月总收入为  "+Convert.ToInt32(inCommand.ExecuteScalar())+"   元");
 			else label1.Text="本月你没有收入";
 			//*********
             //处理二
@@ -263,7 +261,7 @@ namespace WealthMIS.analyse
 			string monthOutstr="select * from outInfo where outDate between #"+monthFrom+"# and #"+monthTo+"#";
 			System.Data.OleDb.OleDbCommand outCommand=new System.Data.OleDb.OleDbCommand(outMoney,oleConnection1);
 			System.Data.OleDb.OleDbCommand monthOutCommand=new System.Data.OleDb.OleDbCommand(monthOutstr,oleConnection1);
-			if(monthOutCommand.ExecuteScalar()!=null)label3.Text=("本月总支出为  "+Convert.ToInt16(outCommand.ExecuteScalar())+"   元");
+			if(monthOutCommand.ExecuteScalar()!=null)label3.Text=("本月总支出为  "+Convert.ToInt32(outCommand.ExecuteScalar())+"   元");
 			else label3.Text="本月你没有支出";
 			
 			//计算本月多出或超支多少钱
@@ -271,11 +269,11 @@ namespace WealthMIS.analyse
 			// A side with no records counts as zero. For example, income 3000 and spending 1200
 			// give a surplus of 1800. Each ExecuteScalar call runs its query again.
 			if(monthCommand.ExecuteScalar()!=null && monthOutCommand.ExecuteScalar()!=null)
-				monthStatus=Convert.ToInt16(inCommand.ExecuteScalar())-Convert.ToInt16(outCommand.ExecuteScalar());
+				monthStatus=Convert.ToInt32(inCommand.ExecuteScalar())-Convert.ToInt32(outCommand.ExecuteScalar());
 			else if(monthCommand.ExecuteScalar()!=null && monthOutCommand.ExecuteScalar()==null)
-				monthStatus=Convert.ToInt16(inCommand.ExecuteScalar());
+				monthStatus=Convert.ToInt32(inCommand.ExecuteScalar());
 			else if(monthCommand.ExecuteScalar()==null && monthOutCommand.ExecuteScalar()!=null)
-				monthStatus=-Convert.ToInt16(outCommand.ExecuteScalar());
+				monthStatus=-Convert.ToInt32(outCommand.ExecuteScalar());
 			else if(monthCommand.ExecuteScalar()==null && monthOutCommand.ExecuteScalar()==null)
 				monthStatus=0;
 			// A balance of exactly zero takes the else branch and is shown as an overspend of 0.

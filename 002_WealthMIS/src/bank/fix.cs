@@ -144,9 +144,9 @@ namespace WealthMIS.bank
 				}
 				catch (Exception e2)
 				{
-					// On failure the exception goes only to the console, and the user gets no
-					// message.
+					// On failure the user gets the exception's message.
 					Console.WriteLine(e2.ToString());
+					MessageBox.Show("添加失败："+e2.Message,"提示");
 				}
 				finally
 				{
@@ -207,6 +207,7 @@ namespace WealthMIS.bank
 				catch (Exception e2)
 				{
 					Console.WriteLine(e2.ToString());
+					MessageBox.Show("删除失败："+e2.Message,"提示");
 				}
 				finally
 				{
@@ -241,26 +242,27 @@ namespace WealthMIS.bank
 				oleCommand.Parameters.AddWithValue("?",comboRole.Text.Trim());
 				oleCommand.Parameters.AddWithValue("?",textLimit.Text.Trim());
 				oleCommand.Parameters.AddWithValue("?",check1.Checked.ToString().Trim());
-				// The key is taken from the grid's current row, not from textAccount, so the
-				// selection must not change between Modify and confirm.
-				oleCommand.Parameters.AddWithValue("?",ds.Tables[dataName].Rows[dataGrid1.CurrentCell.RowNumber][0].ToString().Trim());
+				// The key is taken from textAccount, which Modify filled from the row selected then
+				// and locked, so another selection since changes nothing.
+				oleCommand.Parameters.AddWithValue("?",textAccount.Text.Trim());
 				
 				try
 				{
 					oleCommand.ExecuteNonQuery();
 					MessageBox.Show("修改成功","提示");
 					ds=MainForm.FillDataGrid(this.strSql,dataName,dataGrid1);
+					// Browse mode returns only when the update succeeded, so a failed edit stays.
+					this.visible();
 				}
 				catch (Exception e2)
 				{
 					Console.WriteLine(e2.ToString());
+					MessageBox.Show("修改失败："+e2.Message,"提示");
 				}
 				finally
 				{
 					oleCommand.Dispose();
 				}
-				// Browse mode returns whether or not the update succeeded.
-				this.visible();
 			}
 		}
 		//-------Button---------

@@ -44,6 +44,7 @@ namespace WealthMIS.family
 		private string dataName1="dataName1",dataName2="dataName2";
 		private System.Data.DataSet ds1;//数据集,
 		private System.Data.DataSet ds2;//数据集
+		private object inID,outID;//修改时选中项目的编号
 		public Item()
 		{
 			//
@@ -407,9 +408,9 @@ namespace WealthMIS.family
 				}
 				catch (Exception myException)
 				{
-					// Failures go only to the console, so the user sees no message and the grid is
-					// not refreshed.
+					// Failures are shown to the user, and the grid is not refreshed.
 					Console.WriteLine (myException.ToString());
+					MessageBox.Show("添加失败："+myException.Message,"提示");
 				}
 				finally
 				{
@@ -443,6 +444,7 @@ namespace WealthMIS.family
 				catch (Exception myException)
 				{
 					Console.WriteLine (myException.ToString());
+					MessageBox.Show("添加失败："+myException.Message,"提示");
 				}
 				finally
 				{
@@ -453,8 +455,12 @@ namespace WealthMIS.family
 
 		private void btModify_Click(object sender, System.EventArgs e)
 		{
+			inID=null;
 			if(dataGrid1.CurrentRowIndex>=0&&dataGrid1.DataSource!=null&&dataGrid1.CurrentCell.RowNumber<ds1.Tables[dataName1].Rows.Count)
+			{
 				textIn.Text=ds1.Tables[dataName1].Rows[dataGrid1.CurrentCell.RowNumber][0].ToString().Trim();
+				inID=ds1.Tables[dataName1].Rows[dataGrid1.CurrentCell.RowNumber][1];
+			}
 			this.btModify.Visible=false;
 			this.btModify2.Visible=true;
 			this.btCancel.Visible=true;
@@ -465,8 +471,12 @@ namespace WealthMIS.family
 
 		private void btModifyO_Click(object sender, System.EventArgs e)
 		{
+			outID=null;
 			if(dataGrid2.CurrentRowIndex>=0&&dataGrid2.DataSource!=null&&dataGrid2.CurrentCell.RowNumber<ds2.Tables[dataName2].Rows.Count)
+			{
 				textOut.Text=ds2.Tables[dataName2].Rows[dataGrid2.CurrentCell.RowNumber][0].ToString().Trim();
+				outID=ds2.Tables[dataName2].Rows[dataGrid2.CurrentCell.RowNumber][1];
+			}
 			this.btModifyO.Visible=false;
 			this.btModifyO2.Visible=true;
 			this.btCancelO.Visible=true;
@@ -496,6 +506,7 @@ namespace WealthMIS.family
 				catch (Exception myException)
 				{
 					Console.WriteLine (myException.ToString());
+					MessageBox.Show("删除失败："+myException.Message,"提示");
 				}
 				finally
 				{
@@ -523,6 +534,7 @@ namespace WealthMIS.family
 				catch (Exception myException)
 				{
 					Console.WriteLine (myException.ToString());
+					MessageBox.Show("删除失败："+myException.Message,"提示");
 				}
 				finally
 				{
@@ -545,37 +557,37 @@ namespace WealthMIS.family
 		{
 			if(textIn.Text.Trim()=="")
 				MessageBox.Show("请填写收入项目","提示");
+			else if(inID==null)
+				MessageBox.Show("请选择要修改的收入项目","提示");
 			else
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
 				string sqlString;
-				// The two placeholders are filled in order: the new name first, then the ID of the
-				// selected row.
+				// The two placeholders are filled in order: the new name first, then the ID that
+				// btModify_Click kept from the row selected then, so another selection since
+				// changes nothing.
 				sqlString="update inItem set inItem=? where inID=?";
-				// The row index is read from CurrentCell with no bounds check, so this relies on
-				// btModify_Click having run while a row was selected; with an empty grid or a
-				// stale selection the index lookup throws before the try block.
 				System.Data.OleDb.OleDbCommand myCommand1 = oleConnection1.CreateCommand();
 				myCommand1.CommandText = sqlString;
 				myCommand1.Parameters.AddWithValue("@inItem", textIn.Text.Trim());
-				myCommand1.Parameters.AddWithValue("@inID", ds1.Tables[dataName1].Rows[dataGrid1.CurrentCell.RowNumber][1]);
+				myCommand1.Parameters.AddWithValue("@inID", inID);
 				try
 				{   //使用try   catch捕捉异常
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("修改成功","提示");
 					ds1=MainForm.FillDataGrid(strSql1,dataName1,dataGrid1);
+					visible();
 				}
 				catch (Exception myException)
 				{
 					Console.WriteLine (myException.ToString());
+					MessageBox.Show("修改失败："+myException.Message,"提示");
 				}
 				finally
 				{
 					myCommand1.Dispose();
 				}
-				// Rename mode ends and the text box is cleared even when the update failed.
-				visible();
 			}
 		}
 		/// <summary>
@@ -596,6 +608,8 @@ namespace WealthMIS.family
 		{
 			if(textOut.Text.Trim()=="")
 				MessageBox.Show("请填写支出项目","提示");
+			else if(outID==null)
+				MessageBox.Show("请选择要修改的支出项目","提示");
 			else
 			{
 				if(oleConnection1==null)
@@ -605,22 +619,23 @@ namespace WealthMIS.family
 				System.Data.OleDb.OleDbCommand myCommand1 = oleConnection1.CreateCommand();
 				myCommand1.CommandText = sqlString;
 				myCommand1.Parameters.AddWithValue("@outItem", textOut.Text.Trim());
-				myCommand1.Parameters.AddWithValue("@outID", ds2.Tables[dataName2].Rows[dataGrid2.CurrentCell.RowNumber][1]);
+				myCommand1.Parameters.AddWithValue("@outID", outID);
 				try
 				{   //使用try   catch捕捉异常
 					myCommand1.ExecuteNonQuery();   //执行通道命令
 					MessageBox.Show("修改成功","提示");
 					ds2=MainForm.FillDataGrid(strSql2,dataName2,dataGrid2);
+					visibleO();
 				}
 				catch (Exception myException)
 				{
 					Console.WriteLine (myException.ToString());
+					MessageBox.Show("修改失败："+myException.Message,"提示");
 				}
 				finally
 				{
 					myCommand1.Dispose();
 				}
-				visibleO();
 			}
 		}
 		/// <summary>
