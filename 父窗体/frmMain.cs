@@ -30,7 +30,7 @@ namespace 父窗体
 		private System.Windows.Forms.ContextMenu cMenuService;
 		private System.Windows.Forms.ToolBarButton tbAssetReport;
 		private System.Windows.Forms.ToolBarButton tbServiceReport;
-		private System.Windows.Forms.ToolBarButton tb;
+		private System.Windows.Forms.ToolBarButton tbSystem;
 		private System.Windows.Forms.ToolBarButton tbHelp;
 		private System.Windows.Forms.ToolBarButton tbExit;
 		private System.Windows.Forms.ToolBar toolBar;
@@ -158,7 +158,7 @@ namespace 父窗体
 			this.tbAssetReport = new System.Windows.Forms.ToolBarButton();
 			this.tbServiceReport = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton7 = new System.Windows.Forms.ToolBarButton();
-			this.tb = new System.Windows.Forms.ToolBarButton();
+			this.tbSystem = new System.Windows.Forms.ToolBarButton();
 			this.cMenuSystem = new System.Windows.Forms.ContextMenu();
 			this.cmiEUser = new System.Windows.Forms.MenuItem();
 			this.cmiUnit = new System.Windows.Forms.MenuItem();
@@ -396,7 +396,7 @@ namespace 父窗体
 																					   this.tbAssetReport,
 																					   this.tbServiceReport,
 																					   this.toolBarButton7,
-																					   this.tb,
+																					   this.tbSystem,
 																					   this.tbHelp,
 																					   this.tbExit});
 			this.toolBar.DropDownArrows = true;
@@ -489,13 +489,13 @@ namespace 父窗体
 			// 
 			this.toolBarButton7.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
 			// 
-			// tb
+			// tbSystem
 			// 
-			this.tb.DropDownMenu = this.cMenuSystem;
-			this.tb.ImageIndex = 14;
-			this.tb.Style = System.Windows.Forms.ToolBarButtonStyle.DropDownButton;
-			this.tb.Text = "系统";
-			this.tb.ToolTipText = "系统管理";
+			this.tbSystem.DropDownMenu = this.cMenuSystem;
+			this.tbSystem.ImageIndex = 14;
+			this.tbSystem.Style = System.Windows.Forms.ToolBarButtonStyle.DropDownButton;
+			this.tbSystem.Text = "系统";
+			this.tbSystem.ToolTipText = "系统管理";
 			// 
 			// cMenuSystem
 			// 
