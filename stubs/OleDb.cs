@@ -138,12 +138,4 @@ namespace System.Data.OleDb
 				return adapter.Fill(dataSet,srcTable);
 		}
 	}
-
-	public class OleDbCommandBuilder
-	{
-		// The program makes one beside each adapter but never asks it for update commands.
-		public OleDbCommandBuilder(OleDbDataAdapter adapter)
-		{
-		}
-	}
 }

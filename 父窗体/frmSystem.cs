@@ -5,7 +5,6 @@ namespace 父窗体
 	using System.Data.OleDb;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using ExcuteData = 父窗体.frmMain;
 
 	/// <summary>
 	/// Summary description for frmSystem.
@@ -157,7 +156,7 @@ namespace 父窗体
 			this.btnFind.Size = new System.Drawing.Size(64, 23);
 			this.btnFind.TabIndex = 61;
 			this.btnFind.Text = "查询";
-			this.btnFind.Click += new System.EventHandler(this.btnFind_Click_1);
+			this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
 			// 
 			// UnitNo
 			// 
@@ -321,8 +320,6 @@ namespace 父窗体
 			OleDbCommand myCommand = new OleDbCommand("Select * from userinfo",oleConnection1);
 			OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
 			DataSet myDataSet = new DataSet();
-			DataTable myTable = new DataTable();  
-			OleDbCommandBuilder myCmdBuilder = new OleDbCommandBuilder(myDataAdapter);
 			// Fill opens and closes the connection itself if it is closed, so the shared
 			// connection need not be open here.
 			myDataAdapter.Fill(myDataSet, "userinfo");
@@ -331,15 +328,13 @@ namespace 父窗体
 			dgTuser.DataSource = myDataSet;
 			dgTuser.DataMember = "userinfo";
 		}
-		private void btnFind_Click_1(object sender, System.EventArgs e)
+		private void btnFind_Click(object sender, System.EventArgs e)
 		{
 			// Only the DepartName column is listed, so the grid shows names and no key; the search
 			// text boxes are not used.
 			OleDbCommand myCommand = new OleDbCommand("Select DepartName from depart",oleConnection1);
 			OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
 			DataSet myDataSet = new DataSet();
-			DataTable myTable = new DataTable();  
-			OleDbCommandBuilder myCmdBuilder = new OleDbCommandBuilder(myDataAdapter);
 			myDataAdapter.Fill(myDataSet, "depart");
 			dgUnit.DataSource = myDataSet;
 			dgUnit.DataMember = "depart";
@@ -350,7 +345,7 @@ namespace 父窗体
 			// Null check keeps a second opened form from replacing the connection the first one
 			// uses.
 			if (oleConnection1 == null)
-				oleConnection1 = ExcuteData.getConnection();
+				oleConnection1 = frmMain.getConnection();
 			frmMain.FillDataGrid("select UserID as 用户ID,LoginTime as 登录时间 from log","log",dataGrid1);
 		}
 
