@@ -277,8 +277,8 @@ namespace WealthMIS.analyse
 			else if(monthCommand.ExecuteScalar()==null && monthOutCommand.ExecuteScalar()==null)
 				monthStatus=0;
 			// A balance of exactly zero takes the else branch and is shown as an overspend of 0.
-			if(monthStatus>0)label2.Text=("    "+monthFrom.ToString().Trim()+" 月你富余 "+monthStatus+" 元");
-			else label2.Text=("    "+monthFrom.ToString().Trim()+" 月你超支 "+(-monthStatus)+" 元");
+			if(monthStatus>0)label2.Text=("    "+monthFrom+" 月你富余 "+monthStatus+" 元");
+			else label2.Text=("    "+monthFrom+" 月你超支 "+(-monthStatus)+" 元");
 		}
 	}
 }

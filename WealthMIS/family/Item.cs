@@ -390,10 +390,9 @@ namespace WealthMIS.family
 				// getConnection must return it already open, because no handler here opens it.
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
-				string sqlString="";
 				// OLE DB binds "?" placeholders by position, not by name, so the parameter names
 				// here are labels only and the order of the AddWithValue calls is what matters.
-				sqlString="insert into inItem(inItem) values (?)";
+				string sqlString="insert into inItem(inItem) values (?)";
 				System.Data.OleDb.OleDbCommand myCommand1 = new System.Data.OleDb.OleDbCommand("", oleConnection1);  //通道命令
             
 				myCommand1.CommandText = sqlString;
@@ -427,8 +426,7 @@ namespace WealthMIS.family
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
-				string sqlString="";
-				sqlString="insert into outItem(outItem) values (?)";
+				string sqlString="insert into outItem(outItem) values (?)";
 				System.Data.OleDb.OleDbCommand myCommand1 = new System.Data.OleDb.OleDbCommand("", oleConnection1);  //通道命令
             
 				myCommand1.CommandText = sqlString;
@@ -491,8 +489,7 @@ namespace WealthMIS.family
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
-				string sqlString="";
-				sqlString="delete * from inItem where inID=?";
+				string sqlString="delete * from inItem where inID=?";
 				System.Data.OleDb.OleDbCommand myCommand1 = new System.Data.OleDb.OleDbCommand(sqlString, oleConnection1);  //通道命令
 				// Column 1 is the ID because the select in Item_Load lists the name first and the
 				// ID second; reordering those columns changes what gets deleted.
@@ -521,8 +518,7 @@ namespace WealthMIS.family
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
-				string sqlString="";
-				sqlString="delete * from outItem where outID=?";
+				string sqlString="delete * from outItem where outID=?";
 				System.Data.OleDb.OleDbCommand myCommand1 = new System.Data.OleDb.OleDbCommand(sqlString, oleConnection1);  //通道命令
 				myCommand1.Parameters.AddWithValue("@outID", ds2.Tables[dataName2].Rows[dataGrid2.CurrentCell.RowNumber][1]);
 				try
@@ -563,11 +559,10 @@ namespace WealthMIS.family
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
-				string sqlString;
 				// The two placeholders are filled in order: the new name first, then the ID that
 				// btModify_Click kept from the row selected then, so another selection since
 				// changes nothing.
-				sqlString="update inItem set inItem=? where inID=?";
+				string sqlString="update inItem set inItem=? where inID=?";
 				System.Data.OleDb.OleDbCommand myCommand1 = oleConnection1.CreateCommand();
 				myCommand1.CommandText = sqlString;
 				myCommand1.Parameters.AddWithValue("@inItem", textIn.Text.Trim());
@@ -614,8 +609,7 @@ namespace WealthMIS.family
 			{
 				if(oleConnection1==null)
 					oleConnection1=MainForm.getConnection();
-				string sqlString;
-				sqlString="update outItem set outItem=? where outID=?";
+				string sqlString="update outItem set outItem=? where outID=?";
 				System.Data.OleDb.OleDbCommand myCommand1 = oleConnection1.CreateCommand();
 				myCommand1.CommandText = sqlString;
 				myCommand1.Parameters.AddWithValue("@outItem", textOut.Text.Trim());
